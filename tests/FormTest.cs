@@ -1,0 +1,132 @@
+namespace THAWModTool.Tests
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Threading;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>
+    /// Each test gets its own current directory, where config.ini and new scripts are written, and
+    /// drives a real Form1 through its private controls.
+    /// </summary>
+    public abstract class FormTest : IDisposable
+    {
+        protected readonly string Dir = Path.Combine(Path.GetTempPath(), "thaw-" + Guid.NewGuid().ToString("N"));
+        protected Form1 Form;
+
+        protected FormTest()
+        {
+            Directory.CreateDirectory(this.Dir);
+            Environment.CurrentDirectory = this.Dir;
+        }
+
+        protected RichTextBox Editor
+        {
+            get { return this.Get<RichTextBox>("ScriptText"); }
+        }
+
+        protected Form1 Open()
+        {
+            this.Form = new Form1();
+            this.Form.Show();
+            Application.DoEvents();
+            return this.Form;
+        }
+
+        protected T Get<T>(string field)
+        {
+            return (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.Form);
+        }
+
+        /// <summary>
+        /// Clicks a button, or checks a check box, after selecting the tab page that holds it.
+        /// </summary>
+        protected void Click(string control)
+        {
+            Control c = this.Get<Control>(control);
+            TabPage page = c.Parent as TabPage;
+            if (page != null)
+            {
+                ((TabControl)page.Parent).SelectedTab = page;
+            }
+            if (c is CheckBox)
+            {
+                ((CheckBox)c).Checked = !((CheckBox)c).Checked;
+            }
+            else
+            {
+                ((Button)c).PerformClick();
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Pumps messages, so the form's timers run, until the condition holds or time runs out.
+        /// </summary>
+        protected static void Pump(Func<bool> until, int milliseconds = 10000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!until() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers every message box with the given answer and fills
+        /// the open-file dialog with the given file. Returns the texts of the message boxes.
+        /// </summary>
+        protected static List<string> Answer(Action action, DialogResult answer = DialogResult.OK, string file = null)
+        {
+            List<string> texts = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo owner = open.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FileDialog dialog = owner == null ? null : owner.GetValue(open) as FileDialog;
+                        if (text != null && open.DialogResult == DialogResult.None)
+                        {
+                            texts.Add((string)text.GetValue(open));
+                            open.DialogResult = answer;
+                        }
+                        else if (dialog != null && open.Visible)
+                        {
+                            Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                            Field<Button>(dialog, "openSaveButton").PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        public void Dispose()
+        {
+            if (this.Form != null)
+            {
+                this.Form.Close();
+                this.Form.Dispose();
+            }
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Directory.Delete(this.Dir, true);
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+    }
+}
