@@ -319,9 +319,8 @@ namespace THAWModTool
             {
                 new SaveFileDialog().DefaultExt = "*.txt";
                 // A loaded file is overwritten in place and compiled from there. A new script is
-                // written to GlobalScriptName + ".txt" relative to the current directory, but
-                // compiled from the startup folder. The two paths agree only while the current
-                // directory is the startup folder.
+                // written to GlobalScriptName + ".txt" in the current directory and compiled from
+                // there.
                 if (this.GlobalFileName.Length > 0)
                 {
                     using (StreamWriter writer = new StreamWriter(this.GlobalFileName))
@@ -335,7 +334,7 @@ namespace THAWModTool
                     using (StreamWriter writer2 = new StreamWriter(this.GlobalScriptName + ".txt"))
                     {
                         writer2.Write(this.ScriptText.Text);
-                        this.ToCompileFile = Application.StartupPath + @"\" + this.GlobalScriptName + ".txt";
+                        this.ToCompileFile = Path.GetFullPath(this.GlobalScriptName + ".txt");
                     }
                 }
                 // The compile itself runs later in StartCompile_Tick, not here.

@@ -19,6 +19,19 @@ namespace THAWModTool.Tests
         protected readonly string Dir = Path.Combine(Path.GetTempPath(), "thaw-" + Guid.NewGuid().ToString("N"));
         protected Form1 Form;
 
+        /// <summary>
+        /// The texts of the message boxes answered so far.
+        /// </summary>
+        protected readonly List<string> Boxes = new List<string>();
+
+        /// <summary>
+        /// How message boxes are answered, and which file the open-file dialog is given.
+        /// </summary>
+        protected DialogResult Reply = DialogResult.OK;
+        protected string FileToOpen;
+
+        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+
         protected FormTest()
         {
             Directory.CreateDirectory(this.Dir);
@@ -32,6 +45,9 @@ namespace THAWModTool.Tests
 
         protected Form1 Open()
         {
+            this.answerer.Interval = 50;
+            this.answerer.Tick += delegate { this.AnswerDialogs(); };
+            this.answerer.Start();
             this.Form = new Form1();
             this.Form.Show();
             Application.DoEvents();
@@ -78,43 +94,9 @@ namespace THAWModTool.Tests
             }
         }
 
-        /// <summary>
-        /// Runs the action while a timer answers every message box with the given answer and fills
-        /// the open-file dialog with the given file. Returns the texts of the message boxes.
-        /// </summary>
-        protected static List<string> Answer(Action action, DialogResult answer = DialogResult.OK, string file = null)
-        {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        FieldInfo owner = open.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
-                        FileDialog dialog = owner == null ? null : owner.GetValue(open) as FileDialog;
-                        if (text != null && open.DialogResult == DialogResult.None)
-                        {
-                            texts.Add((string)text.GetValue(open));
-                            open.DialogResult = answer;
-                        }
-                        else if (dialog != null && open.Visible)
-                        {
-                            Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                            Field<Button>(dialog, "openSaveButton").PerformClick();
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
         public void Dispose()
         {
+            this.answerer.Dispose();
             if (this.Form != null)
             {
                 this.Form.Close();
@@ -122,6 +104,29 @@ namespace THAWModTool.Tests
             }
             Environment.CurrentDirectory = Path.GetTempPath();
             Directory.Delete(this.Dir, true);
+        }
+
+        /// <summary>
+        /// Answers each open message box with Reply and fills the open-file dialog with FileToOpen.
+        /// </summary>
+        private void AnswerDialogs()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+            {
+                FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo owner = open.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                FileDialog dialog = owner == null ? null : owner.GetValue(open) as FileDialog;
+                if (text != null && open.DialogResult == DialogResult.None)
+                {
+                    this.Boxes.Add((string)text.GetValue(open));
+                    open.DialogResult = this.Reply;
+                }
+                else if (dialog != null && open.Visible)
+                {
+                    Field<ComboBox>(dialog, "fileNameComboBox").Text = this.FileToOpen;
+                    Field<Button>(dialog, "openSaveButton").PerformClick();
+                }
+            }
         }
 
         private static T Field<T>(object o, string name)
