@@ -1222,7 +1222,7 @@ namespace THAWModTool
                     }
                     else
                     {
-                        this.ScriptText.Text = new StreamReader(fileName).ReadToEnd();
+                        this.ScriptText.Text = File.ReadAllText(fileName);
                     }
                     this.ScriptText.Enabled = true;
                     this.ButtonAddFunction.Enabled = true;
