@@ -281,8 +281,11 @@ namespace THAWModTool
         private void button4_Click_1(object sender, EventArgs e)
         {
             this.SearchStart = 0;
-            if (this.ScriptText.Find(this.FindBox.Text, RichTextBoxFinds.MatchCase) >= 0)
+            int index = this.ScriptText.Find(this.FindBox.Text, RichTextBoxFinds.MatchCase);
+            if (index >= 0)
             {
+                // Mono's Find returns the match without selecting it, so it is selected here.
+                this.ScriptText.Select(index, this.FindBox.Text.Length);
                 this.SearchStart = this.ScriptText.SelectionStart + this.ScriptText.SelectionLength;
                 this.ScriptText.Focus();
             }
@@ -298,8 +301,10 @@ namespace THAWModTool
         /// </summary>
         private void button5_Click(object sender, EventArgs e)
         {
-            if (this.ScriptText.Find(this.FindBox.Text, this.SearchStart, RichTextBoxFinds.MatchCase) >= 0)
+            int index = this.ScriptText.Find(this.FindBox.Text, this.SearchStart, RichTextBoxFinds.MatchCase);
+            if (index >= 0)
             {
+                this.ScriptText.Select(index, this.FindBox.Text.Length);
                 this.SearchStart = this.ScriptText.SelectionStart + this.ScriptText.SelectionLength;
                 this.ScriptText.Focus();
             }
@@ -1061,6 +1066,7 @@ namespace THAWModTool
             this.ScriptDebugCheck.TabIndex = 0;
             this.ScriptDebugCheck.Text = "Script Debugger";
             this.ScriptDebugCheck.UseVisualStyleBackColor = true;
+            this.ScriptDebugCheck.CheckedChanged += new System.EventHandler(this.ScriptDebugCheck_CheckedChanged);
             // 
             // LabelInfo
             // 
@@ -1573,12 +1579,11 @@ namespace THAWModTool
         }
 
         /// <summary>
-        /// A selection of two or more characters is replaced. With one character selected, that
-        /// character is kept and the clipboard text goes after it.
+        /// Any selection is replaced. With none, the clipboard text goes in at the caret.
         /// </summary>
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.ScriptText.SelectionLength > 1)
+            if (this.ScriptText.SelectionLength > 0)
             {
                 if (Clipboard.GetDataObject().GetDataPresent(DataFormats.Text))
                 {
@@ -1620,14 +1625,6 @@ namespace THAWModTool
                         while (File.Exists(this.ScriptNameBox.Text + this.NewScriptINT + ".txt"));
                         }
                     }
-                    else if (File.Exists(this.ScriptNameBox.Text + ".txt"))
-                    {
-                        do
-                        {
-                        this.NewScriptINT++;
-                    }
-                    while (File.Exists(this.ScriptNameBox.Text + ".txt"));
-                    }
                     this.ScriptText.Text = "#/ QB Script";
                     if (this.AddNumberCheck.Checked)
                     {
@@ -1656,6 +1653,10 @@ namespace THAWModTool
                     this.ButtonFind.Enabled = true;
                     this.ButtonFindNext.Enabled = true;
                 }
+                else
+                {
+                    return;
+                }
             }
             else
             {
@@ -1669,14 +1670,6 @@ namespace THAWModTool
                     }
                     while (File.Exists(this.ScriptNameBox.Text + this.NewScriptINT + ".txt"));
                     }
-                }
-                else if (File.Exists(this.ScriptNameBox.Text + ".txt"))
-                {
-                    do
-                    {
-                        this.NewScriptINT++;
-                    }
-                    while (File.Exists(this.ScriptNameBox.Text + ".txt"));
                 }
                 this.ScriptText.Text = "#/ QB Script";
                 if (this.AddNumberCheck.Checked)
@@ -1707,7 +1700,8 @@ namespace THAWModTool
                 this.ButtonFind.Enabled = true;
                 this.ButtonFindNext.Enabled = true;
             }
-            // This table file step and the resets below run whatever the answer to the prompt was.
+            // No to the prompt has returned above, so the table file step and the resets below run
+            // only for a new script.
             try
             {
                 if (this.AddNumberCheck.Checked)
