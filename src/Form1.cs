@@ -1868,7 +1868,7 @@ namespace THAWModTool
 
         /// <summary>
         /// Re-highlights only the line holding the caret on each change. Tokens that match no list
-        /// keep whatever format they already have.
+        /// are reset to plain black.
         /// </summary>
         private void ScriptText_TextChanged(object sender, EventArgs e)
         {
@@ -1907,8 +1907,9 @@ namespace THAWModTool
             strArray2[0] = "function";
             strArray2[1] = "endfunction";
             string[] strArray = strArray2;
-            string[] strArray4 = new string[1];
+            string[] strArray4 = new string[2];
             strArray4[0] = "if";
+            strArray4[1] = "If";
             string[] strArray3 = strArray4;
             string[] strArray6 = new string[2];
             strArray6[0] = "endif";
@@ -1948,6 +1949,10 @@ namespace THAWModTool
             {
                 this.ScriptText.SelectionStart = num;
                 this.ScriptText.SelectionLength = str3.Length;
+                // Reset to plain black first, as in ParseLine, so a token matching no list doesn't
+                // keep the style it took from the text before it.
+                this.ScriptText.SelectionColor = Color.Black;
+                this.ScriptText.SelectionFont = new Font("Courier New", 10f, FontStyle.Regular);
                 foreach (string str2 in strArray)
                 {
                     if (str2 == str3)
@@ -1965,8 +1970,12 @@ namespace THAWModTool
                         this.ScriptText.SelectionFont = new Font("Courier New", 10f, FontStyle.Bold);
                         // Assigning SelectedText raises TextChanged, so this handler runs again on
                         // the replaced text. UppercaseF keeps the length, so num stays in step
-                        // with the text, and the result "If" no longer matches the "if" entry.
-                        this.ScriptText.SelectedText = UppercaseF(str3);
+                        // with the text. "If" is left alone, as assigning it again would raise
+                        // TextChanged without end.
+                        if (str3 != UppercaseF(str3))
+                        {
+                            this.ScriptText.SelectedText = UppercaseF(str3);
+                        }
                         break;
                     }
                 }
@@ -1995,8 +2004,12 @@ namespace THAWModTool
                         this.ScriptText.SelectionColor = Color.Red;
                         this.ScriptText.SelectionFont = new Font("Courier New", 10f, FontStyle.Bold);
                         // ToUpper keeps the length of these ASCII words, so the offsets of the
-                        // later tokens still hold.
-                        this.ScriptText.SelectedText = str3.ToUpper();
+                        // later tokens still hold. A word already upper-case is left alone, as
+                        // assigning it again would raise TextChanged without end.
+                        if (str3 != str3.ToUpper())
+                        {
+                            this.ScriptText.SelectedText = str3.ToUpper();
+                        }
                         break;
                     }
                 }
