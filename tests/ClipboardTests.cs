@@ -12,6 +12,24 @@ namespace THAWModTool.Tests
         }
 
         [Fact]
+        public void CopyAndCutFillTheClipboardAndPasteInsertsAtTheCaret()
+        {
+            this.Open();
+            this.Click("ButtonNewScript");
+            this.Editor.Text = "abc word";
+            this.Editor.Select(0, 3);
+            this.Menu("copyToolStripMenuItem");
+            Assert.Equal("abc", Clipboard.GetText());
+            this.Editor.Select(4, 4);
+            this.Menu("cutToolStripMenuItem");
+            Assert.Equal("word", Clipboard.GetText());
+            Assert.Equal("abc ", this.Editor.Text);
+            this.Editor.Select(0, 0);
+            this.Menu("pasteToolStripMenuItem");
+            Assert.Equal("wordabc \n", this.Editor.Text);
+        }
+
+        [Fact]
         public void PasteReplacesAOneCharacterSelection()
         {
             this.Open();

@@ -3,6 +3,7 @@ namespace THAWModTool.Tests
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Drawing;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -43,6 +44,12 @@ namespace THAWModTool.Tests
             get { return this.Get<RichTextBox>("ScriptText"); }
         }
 
+        protected Color ColorAt(int index)
+        {
+            this.Editor.Select(index, 1);
+            return this.Editor.SelectionColor;
+        }
+
         protected Form1 Open()
         {
             this.answerer.Interval = 50;
@@ -79,6 +86,18 @@ namespace THAWModTool.Tests
                 ((Button)c).PerformClick();
             }
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types the text at the control's caret, each key as a WM_CHAR message.
+        /// </summary>
+        protected static void Type(Control control, string text)
+        {
+            MethodInfo wndProc = control.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char c in text)
+            {
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+            }
         }
 
         /// <summary>

@@ -7,6 +7,30 @@ namespace THAWModTool.Tests
     public class NewScriptTests : FormTest
     {
         [Fact]
+        public void StartsAScriptWithItsEmptyTable()
+        {
+            this.Open();
+            this.Click("ButtonNewScript");
+            Assert.Equal("#/ QB Script\n%include \"unnamed_script.qb_table.qbi\"   #/ Table file\n\n", this.Editor.Text);
+            Assert.Equal(string.Empty, File.ReadAllText("unnamed_script.qb_table.qbi"));
+            foreach (string control in new[] { "ScriptText", "ButtonAddFunction", "ButtonAddIf", "ButtonAddElse", "ButtonAddContinue", "ButtonAddWhile", "ButtonAddString", "ButtonAddSpace", "ButtonAddInteger", "ButtonSaveScript", "ButtonCompile", "treeView1", "FindBox", "ButtonFind", "ButtonFindNext" })
+            {
+                Assert.True(this.Get<Control>(control).Enabled, control);
+            }
+            Assert.Equal("Script File: unnamed_script.qbscript", this.Get<Label>("LabelInfo").Text);
+        }
+
+        [Fact]
+        public void SpaceInTheNameIsRefused()
+        {
+            this.Open();
+            TextBox name = this.Get<TextBox>("ScriptNameBox");
+            name.Select(name.TextLength, 0);
+            Type(name, "a b");
+            Assert.Equal("unnamed_scriptab", name.Text);
+        }
+
+        [Fact]
         public void KeepsItsNameWhenTheScriptFileExists()
         {
             File.WriteAllText("unnamed_script.txt", string.Empty);

@@ -30,5 +30,21 @@ namespace THAWModTool.Tests
             Assert.Equal("unnamed_script", this.Get<TextBox>("ScriptNameBox").Text);
             Assert.False(File.Exists(dump));
         }
+
+        [Fact]
+        public void SettingsAreKeptInConfigIni()
+        {
+            this.Open();
+            this.Get<TextBox>("ScriptNameBox").Text = "my_mod";
+            this.Click("ScriptDebugCheck");
+            this.Click("ScriptHighCheck");
+            this.Form.Close();
+            Assert.Equal("ScriptName = my_mod\nNumbers = no\nDebugger = no\nHighlighting = yes\n", File.ReadAllText("config.ini"));
+            this.Form.Dispose();
+            this.Open();
+            Assert.Equal("my_mod", this.Get<TextBox>("ScriptNameBox").Text);
+            Assert.False(this.Get<CheckBox>("ScriptDebugCheck").Checked);
+            Assert.True(this.Get<CheckBox>("ScriptHighCheck").Checked);
+        }
     }
 }
