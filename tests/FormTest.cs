@@ -37,6 +37,8 @@ namespace THAWModTool.Tests
         {
             Directory.CreateDirectory(this.Dir);
             Environment.CurrentDirectory = this.Dir;
+            this.answerer.Interval = 50;
+            this.answerer.Tick += delegate { this.AnswerDialogs(); };
         }
 
         protected RichTextBox Editor
@@ -52,8 +54,6 @@ namespace THAWModTool.Tests
 
         protected Form1 Open()
         {
-            this.answerer.Interval = 50;
-            this.answerer.Tick += delegate { this.AnswerDialogs(); };
             this.answerer.Start();
             this.Form = new Form1();
             this.Form.Show();
