@@ -1254,10 +1254,10 @@ namespace THAWModTool
                         try
                         {
                             string path = this.GlobalFileName;
-                            // Cuts at the first ".txt". The dialog filter limits the pick to .txt
-                            // names. A name without ".txt" makes IndexOf return -1 and Remove
-                            // throw into the catch below.
-                            int index = path.IndexOf(".txt");
+                            // Cuts at the first ".txt" in any case, as the dialog filter also
+                            // takes "MOD.TXT". A name without ".txt" makes IndexOf return -1 and
+                            // Remove throw into the catch below.
+                            int index = path.IndexOf(".txt", StringComparison.OrdinalIgnoreCase);
                             using (StreamWriter writer = new StreamWriter(path.Remove(index) + ".qb_table.qbi"))
                             {
                                 writer.Write("");
@@ -1776,10 +1776,10 @@ namespace THAWModTool
                 else if (this.GlobalFileName.Length > 0)
                 {
                     string path = this.GlobalFileName;
-                    // The output name is the input path cut at its first ".txt" with ".qbscript"
-                    // added, e.g. "C:\mods\foo.txt" gives "C:\mods\foo.qbscript". A path without
-                    // ".txt" makes IndexOf return -1 and Remove throw here.
-                    int index = path.IndexOf(".txt");
+                    // The output name is the input path cut at its first ".txt", in any case,
+                    // with ".qbscript" added, e.g. "C:\mods\foo.TXT" gives "C:\mods\foo.qbscript".
+                    // A path without ".txt" makes IndexOf return -1 and Remove throw here.
+                    int index = path.IndexOf(".txt", StringComparison.OrdinalIgnoreCase);
                     MessageBox.Show("Script compiled!\nOutput: " + path.Remove(index) + ".qbscript", "Succes", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else

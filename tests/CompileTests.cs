@@ -41,6 +41,19 @@ namespace THAWModTool.Tests
         }
 
         [Fact]
+        public void LoadedScriptWithUpperCaseExtensionCompiles()
+        {
+            this.FileToOpen = Path.Combine(this.Dir, "MOD.TXT");
+            File.WriteAllText(this.FileToOpen, ":i if $InNetGame$\n:i endif\n");
+            this.Open();
+            this.Click("ButtonLoad");
+            Assert.True(File.Exists(Path.Combine(this.Dir, "MOD.qb_table.qbi")));
+            this.Click("ButtonCompile");
+            Pump(() => this.Boxes.Count > 0);
+            Assert.Equal(new[] { "Script compiled!\nOutput: " + Path.Combine(this.Dir, "MOD.qbscript") }, this.Boxes);
+        }
+
+        [Fact]
         public void EmptyFieldIsRefused()
         {
             this.Open();
