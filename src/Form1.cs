@@ -1600,7 +1600,7 @@ namespace THAWModTool
 
         /// <summary>
         /// Starts a new script with a header and an %include of its table file, and writes an empty
-        /// table file to disk. GlobalFileName is cleared so save and compile use GlobalScriptName +
+        /// table file to disk when none exists. GlobalFileName is cleared so save and compile use GlobalScriptName +
         /// ".txt".
         /// </summary>
         private void PasteInclude_Click(object sender, EventArgs e)
@@ -1701,12 +1701,13 @@ namespace THAWModTool
                 this.ButtonFindNext.Enabled = true;
             }
             // No to the prompt has returned above, so the table file step and the resets below run
-            // only for a new script.
+            // only for a new script. The table is opened to append, so an existing one keeps its
+            // contents.
             try
             {
                 if (this.AddNumberCheck.Checked)
                 {
-                    using (StreamWriter writer = new StreamWriter(this.ScriptNameBox.Text + this.NewScriptINT + ".qb_table.qbi"))
+                    using (StreamWriter writer = new StreamWriter(this.ScriptNameBox.Text + this.NewScriptINT + ".qb_table.qbi", true))
                     {
                         writer.Write("");
                         writer.Close();
@@ -1714,7 +1715,7 @@ namespace THAWModTool
                 }
                 else
                 {
-                    using (StreamWriter writer2 = new StreamWriter(this.ScriptNameBox.Text + ".qb_table.qbi"))
+                    using (StreamWriter writer2 = new StreamWriter(this.ScriptNameBox.Text + ".qb_table.qbi", true))
                     {
                         writer2.Write("");
                         writer2.Close();

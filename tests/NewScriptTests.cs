@@ -31,12 +31,14 @@ namespace THAWModTool.Tests
         }
 
         [Fact]
-        public void KeepsItsNameWhenTheScriptFileExists()
+        public void KeepsItsNameAndTableWhenTheFilesExist()
         {
             File.WriteAllText("unnamed_script.txt", string.Empty);
+            File.WriteAllText("unnamed_script.qb_table.qbi", "table");
             this.Open();
             this.Click("ButtonNewScript");
             Assert.StartsWith("#/ QB Script\n%include \"unnamed_script.qb_table.qbi\"", this.Editor.Text);
+            Assert.Equal("table", File.ReadAllText("unnamed_script.qb_table.qbi"));
         }
 
         [Fact]
