@@ -2072,6 +2072,8 @@ namespace THAWModTool
                 }
                 catch (Exception exception)
                 {
+                    // Polling stops here too, or each tick would report the same start error.
+                    this.StartCompile.Enabled = false;
                     MessageBox.Show("Error while compiling: " + exception.Message);
                 }
                 finally

@@ -54,6 +54,26 @@ namespace THAWModTool.Tests
         }
 
         [Fact]
+        public void MissingCompilerIsReportedOnce()
+        {
+            string compiler = Path.Combine(Application.StartupPath, "qb.exe");
+            File.Move(compiler, compiler + ".away");
+            try
+            {
+                this.Open();
+                this.Click("ButtonNewScript");
+                this.Click("ButtonCompile");
+                Pump(() => false, 1500);
+            }
+            finally
+            {
+                File.Move(compiler + ".away", compiler);
+            }
+            Assert.Single(this.Boxes);
+            Assert.StartsWith("Error while compiling: ", this.Boxes[0]);
+        }
+
+        [Fact]
         public void EmptyFieldIsRefused()
         {
             this.Open();
