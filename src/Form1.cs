@@ -1757,6 +1757,7 @@ namespace THAWModTool
                 // once the child fills the redirected pipe.
                 this.DebugBox.Text = process2.StandardOutput.ReadToEnd();
                 process2.WaitForExit();
+                process2.Dispose();
             }
             catch (Exception exception)
             {
@@ -2065,10 +2066,13 @@ namespace THAWModTool
                     Process process = new Process();
                     Process process2 = Process.Start(startInfo);
                     // Polling stops before the blocking wait. WaitForExit runs on the UI thread,
-                    // so the form does not respond until the compiler exits.
+                    // so the form does not respond until the compiler exits. The output is read
+                    // to the end first, as in RecompileTimer_Tick, so a full pipe can't stall it.
                     this.StartCompile.Enabled = false;
                     this.RecompileTimer.Enabled = true;
+                    process2.StandardOutput.ReadToEnd();
                     process2.WaitForExit();
+                    process2.Dispose();
                 }
                 catch (Exception exception)
                 {
