@@ -1829,17 +1829,15 @@ namespace THAWModTool
             catch (Exception exception)
             {
                 MessageBox.Show("Error while saving " + exception.Message);
+                return;
             }
-            finally
+            if (this.GlobalFileName.Length > 0)
             {
-                if (this.GlobalFileName.Length > 0)
-                {
-                    MessageBox.Show("Text file saved!", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                }
-                else
-                {
-                    MessageBox.Show("Text file saved!", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                }
+                MessageBox.Show("Text file saved!", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                MessageBox.Show("Text file saved!", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
