@@ -1600,8 +1600,8 @@ namespace THAWModTool
 
         /// <summary>
         /// Starts a new script with a header and an %include of its table file, and writes an empty
-        /// table file to disk when none exists. GlobalFileName is cleared so save and compile use GlobalScriptName +
-        /// ".txt".
+        /// table file to disk when none exists. GlobalFileName is cleared so save and compile use
+        /// GlobalScriptName + ".txt".
         /// </summary>
         private void PasteInclude_Click(object sender, EventArgs e)
         {
