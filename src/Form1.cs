@@ -268,7 +268,7 @@ namespace THAWModTool
             }
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void CountIfs_Click(object sender, EventArgs e)
         {
             string input = this.ScriptText.Text;
             MessageBox.Show("Ilość ifów: " + new Regex(":i If", RegexOptions.IgnoreCase).Matches(input).Count + " Ilość endifów: " + new Regex(":i endif", RegexOptions.IgnoreCase).Matches(input).Count);
@@ -278,7 +278,7 @@ namespace THAWModTool
         /// Searches from the top. On a hit, SearchStart moves past the match so Find Next continues
         /// after it.
         /// </summary>
-        private void button4_Click_1(object sender, EventArgs e)
+        private void Find_Click(object sender, EventArgs e)
         {
             this.SearchStart = 0;
             int index = this.ScriptText.Find(this.FindBox.Text, RichTextBoxFinds.MatchCase);
@@ -299,7 +299,7 @@ namespace THAWModTool
         /// <summary>
         /// A miss resets SearchStart to 0, so the next Find Next wraps to the top.
         /// </summary>
-        private void button5_Click(object sender, EventArgs e)
+        private void FindNext_Click(object sender, EventArgs e)
         {
             int index = this.ScriptText.Find(this.FindBox.Text, this.SearchStart, RichTextBoxFinds.MatchCase);
             if (index >= 0)
@@ -789,7 +789,7 @@ namespace THAWModTool
             this.ButtonSaveScript.TabIndex = 0;
             this.ButtonSaveScript.Text = "Save";
             this.ButtonSaveScript.UseVisualStyleBackColor = true;
-            this.ButtonSaveScript.Click += new System.EventHandler(this.SaveScriptAs_Click);
+            this.ButtonSaveScript.Click += new System.EventHandler(this.SaveScript_Click);
             // 
             // ButtonAddFunction
             // 
@@ -821,7 +821,7 @@ namespace THAWModTool
             this.ButtonNewScript.TabIndex = 0;
             this.ButtonNewScript.Text = "New Script";
             this.ButtonNewScript.UseVisualStyleBackColor = true;
-            this.ButtonNewScript.Click += new System.EventHandler(this.PasteInclude_Click);
+            this.ButtonNewScript.Click += new System.EventHandler(this.NewScript_Click);
             // 
             // ButtonAddContinue
             // 
@@ -915,7 +915,7 @@ namespace THAWModTool
             this.ButtonFindNext.TabIndex = 0;
             this.ButtonFindNext.Text = "Find Next";
             this.ButtonFindNext.UseVisualStyleBackColor = true;
-            this.ButtonFindNext.Click += new System.EventHandler(this.button5_Click);
+            this.ButtonFindNext.Click += new System.EventHandler(this.FindNext_Click);
             // 
             // ButtonFind
             // 
@@ -926,7 +926,7 @@ namespace THAWModTool
             this.ButtonFind.TabIndex = 0;
             this.ButtonFind.Text = "Find";
             this.ButtonFind.UseVisualStyleBackColor = true;
-            this.ButtonFind.Click += new System.EventHandler(this.button4_Click_1);
+            this.ButtonFind.Click += new System.EventHandler(this.Find_Click);
             // 
             // tabPage2
             // 
@@ -1603,7 +1603,7 @@ namespace THAWModTool
         /// table file to disk when none exists. GlobalFileName is cleared so save and compile use
         /// GlobalScriptName + ".txt".
         /// </summary>
-        private void PasteInclude_Click(object sender, EventArgs e)
+        private void NewScript_Click(object sender, EventArgs e)
         {
             if (this.ScriptText.TextLength > 3)
             {
@@ -1807,7 +1807,7 @@ namespace THAWModTool
         /// Loaded scripts are written back to their file. New ones go to GlobalScriptName + ".txt"
         /// in the current directory.
         /// </summary>
-        private void SaveScriptAs_Click(object sender, EventArgs e)
+        private void SaveScript_Click(object sender, EventArgs e)
         {
             try
             {
