@@ -322,7 +322,6 @@ namespace THAWModTool
             }
             else
             {
-                new SaveFileDialog().DefaultExt = "*.txt";
                 // A loaded file is overwritten in place and compiled from there. A new script is
                 // written to GlobalScriptName + ".txt" in the current directory and compiled from
                 // there.
@@ -1743,21 +1742,20 @@ namespace THAWModTool
             {
                 // The argument is -e followed by the quoted path. The quotes keep a path with
                 // spaces as one argument.
-                ProcessStartInfo startInfo = new ProcessStartInfo(@Application.StartupPath + @"\qb.exe", " -e \"" + @ToCompileFile + "\"");
+                ProcessStartInfo startInfo = new ProcessStartInfo(Application.StartupPath + @"\qb.exe", " -e \"" + this.ToCompileFile + "\"");
                 startInfo.RedirectStandardOutput = true;
                 startInfo.RedirectStandardInput = true;
                 startInfo.UseShellExecute = false;
                 startInfo.CreateNoWindow = true;
                 startInfo.LoadUserProfile = true;
-                Process process = new Process();
-                Process process2 = Process.Start(startInfo);
+                Process process = Process.Start(startInfo);
                 // Disabling the timer here makes this a single run per compile.
                 this.RecompileTimer.Enabled = false;
                 // Output is read to the end before WaitForExit, because waiting first can stall
                 // once the child fills the redirected pipe.
-                this.DebugBox.Text = process2.StandardOutput.ReadToEnd();
-                process2.WaitForExit();
-                process2.Dispose();
+                this.DebugBox.Text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                process.Dispose();
             }
             catch (Exception exception)
             {
@@ -1786,9 +1784,9 @@ namespace THAWModTool
                 }
                 else
                 {
-                    string str2 = this.ToCompileFile;
-                    int num2 = str2.IndexOf(".txt");
-                    MessageBox.Show("Script compiled!\nOutput: " + str2.Remove(num2) + ".qbscript", "Succes", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    string path = this.ToCompileFile;
+                    int index = path.IndexOf(".txt");
+                    MessageBox.Show("Script compiled!\nOutput: " + path.Remove(index) + ".qbscript", "Succes", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             // The label shows the target only for a new script, that is, when GlobalFileName is
@@ -2055,22 +2053,21 @@ namespace THAWModTool
             {
                 try
                 {
-                    ProcessStartInfo startInfo = new ProcessStartInfo(@Application.StartupPath + @"\qb.exe", " -e \"" + @ToCompileFile + "\"");
+                    ProcessStartInfo startInfo = new ProcessStartInfo(Application.StartupPath + @"\qb.exe", " -e \"" + this.ToCompileFile + "\"");
                     startInfo.RedirectStandardOutput = true;
                     startInfo.RedirectStandardInput = true;
                     startInfo.UseShellExecute = false;
                     startInfo.CreateNoWindow = true;
                     startInfo.LoadUserProfile = true;
-                    Process process = new Process();
-                    Process process2 = Process.Start(startInfo);
+                    Process process = Process.Start(startInfo);
                     // Polling stops before the blocking wait. WaitForExit runs on the UI thread,
                     // so the form does not respond until the compiler exits. The output is read
                     // to the end first, as in RecompileTimer_Tick, so a full pipe can't stall it.
                     this.StartCompile.Enabled = false;
                     this.RecompileTimer.Enabled = true;
-                    process2.StandardOutput.ReadToEnd();
-                    process2.WaitForExit();
-                    process2.Dispose();
+                    process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    process.Dispose();
                 }
                 catch (Exception exception)
                 {
