@@ -182,9 +182,9 @@ namespace THAWModTool
                 this.FunctionINT++;
                 this.ParseOwnText();
                 // ParseOwnText leaves the caret at the very end, after ":i endfunction\n". Going
-                // back 16 (0x10), which is the 15 characters of ":i endfunction\n" plus the break
+                // back 16, which is the 15 characters of ":i endfunction\n" plus the break
                 // before them, puts the caret on the empty line inside the function.
-                this.ScriptText.SelectionStart = this.ScriptText.SelectionStart - 0x10;
+                this.ScriptText.SelectionStart = this.ScriptText.SelectionStart - 16;
             }
         }
 
@@ -216,11 +216,11 @@ namespace THAWModTool
                 // MovePos limits the caret jump to the first empty-selection Add If.
                 if (this.MovePos == 0)
                 {
-                    // Going back 26 (0x1a) from the end skips "%i(1,00000000))" (15), two "\n" (2)
+                    // Going back 26 from the end skips "%i(1,00000000))" (15), two "\n" (2)
                     // and ":i endif\n" (9). That leaves the caret on the integer in the condition.
                     // It only lands there when the snippet is the last text, since ParseOwnText
                     // puts the caret at the end.
-                    this.ScriptText.SelectionStart = this.ScriptText.SelectionStart - 0x1a;
+                    this.ScriptText.SelectionStart = this.ScriptText.SelectionStart - 26;
                     this.MovePos = 1;
                 }
             }
@@ -487,9 +487,9 @@ namespace THAWModTool
             {
                 MessageBox.Show("Error while loading ini file: " + exception2.Message);
             }
-            // EM_SETOPTIONS with operation 4 (ECOOP_XOR) and flag 1 (ECO_AUTOWORDSELECTION) flips
-            // the editor's current automatic whole-word selection setting.
-            SendMessage(ScriptText.Handle, EM_SETOPTIONS, new IntPtr(4), new IntPtr(1));
+            // EM_SETOPTIONS with operation ECOOP_XOR and flag ECO_AUTOWORDSELECTION flips the
+            // editor's current automatic whole-word selection setting.
+            SendMessage(ScriptText.Handle, EM_SETOPTIONS, new IntPtr((int)ECOoperations.ECOOP_XOR), new IntPtr((int)ECOControlOptions.ECO_AUTOWORDSELECTION));
         }
 
         /// <summary>
@@ -2367,8 +2367,7 @@ namespace THAWModTool
         }
 
         /// <summary>
-        /// Option flags for the lParam of EM_SETOPTIONS. Form1_Load passes the value of
-        /// ECO_AUTOWORDSELECTION as a literal 1.
+        /// Option flags for the lParam of EM_SETOPTIONS. Form1_Load passes ECO_AUTOWORDSELECTION.
         /// </summary>
         public enum ECOControlOptions
         {
@@ -2384,8 +2383,7 @@ namespace THAWModTool
         }
 
         /// <summary>
-        /// Operation codes for the wParam of EM_SETOPTIONS. Form1_Load passes 4, the XOR operation,
-        /// as a literal.
+        /// Operation codes for the wParam of EM_SETOPTIONS. Form1_Load passes ECOOP_XOR.
         /// </summary>
         public enum ECOoperations
         {
