@@ -1288,48 +1288,20 @@ namespace THAWModTool
         private void ParseLine(string line)
         {
             Regex regex = new Regex("([ \\t{}();])");
-            string[] strArray2 = new string[2];
-            strArray2[0] = "function";
-            strArray2[1] = "endfunction";
-            string[] strArray = strArray2;
-            string[] strArray4 = new string[1];
-            strArray4[0] = ":i";
-            string[] strArray3 = strArray4;
-            string[] strArray6 = new string[2];
-            strArray6[0] = "if";
-            strArray6[1] = "If";
-            string[] strArray5 = strArray6;
-            string[] strArray8 = new string[2];
-            strArray8[0] = "endif";
-            strArray8[1] = "else";
-            string[] strArray7 = strArray8;
-            string[] strArray10 = new string[2];
-            strArray10[0] = "continue";
-            strArray10[1] = "return";
-            string[] strArray9 = strArray10;
-            string[] strArray12 = new string[6];
-            strArray12[0] = "not";
-            strArray12[1] = "NOT";
-            strArray12[2] = "or";
-            strArray12[3] = "OR";
-            strArray12[4] = "and";
-            strArray12[5] = "AND";
-            string[] strArray11 = strArray12;
-            string[] strArray14 = new string[6];
-            strArray14[0] = "call";
-            strArray14[1] = "while";
-            strArray14[2] = "loop_to";
-            strArray14[3] = "arguments";
-            strArray14[4] = "switch";
-            strArray14[5] = "case";
-            string[] strArray13 = strArray14;
+            string[] functionWords = { "function", "endfunction" };
+            string[] markers = { ":i" };
+            string[] ifWords = { "if", "If" };
+            string[] branchWords = { "endif", "else" };
+            string[] jumpWords = { "continue", "return" };
+            string[] logicWords = { "not", "NOT", "or", "OR", "and", "AND" };
+            string[] controlWords = { "call", "while", "loop_to", "arguments", "switch", "case" };
             foreach (string str2 in regex.Split(line))
             {
                 // Reset to plain black first, so a token matching no list doesn't inherit the
                 // previous token's style.
                 this.ScriptText.SelectionColor = Color.Black;
                 this.ScriptText.SelectionFont = new Font("Courier New", 10f, FontStyle.Regular);
-                foreach (string str in strArray)
+                foreach (string str in functionWords)
                 {
                     if (str == str2)
                     {
@@ -1338,7 +1310,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str3 in strArray3)
+                foreach (string str3 in markers)
                 {
                     if (str3 == str2)
                     {
@@ -1347,7 +1319,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str5 in strArray5)
+                foreach (string str5 in ifWords)
                 {
                     if (str5 == str2)
                     {
@@ -1357,7 +1329,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str6 in strArray7)
+                foreach (string str6 in branchWords)
                 {
                     if (str6 == str2)
                     {
@@ -1366,7 +1338,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str7 in strArray9)
+                foreach (string str7 in jumpWords)
                 {
                     if (str7 == str2)
                     {
@@ -1375,7 +1347,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str8 in strArray11)
+                foreach (string str8 in logicWords)
                 {
                     if (str8 == str2)
                     {
@@ -1385,7 +1357,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str9 in strArray13)
+                foreach (string str9 in controlWords)
                 {
                     if (str9 == str2)
                     {
@@ -1425,47 +1397,18 @@ namespace THAWModTool
         private void ParseLineNew(string line)
         {
             Regex regex = new Regex("([ \\t{}();])");
-            string[] strArray2 = new string[2];
-            strArray2[0] = "function";
-            strArray2[1] = "endfunction";
-            string[] strArray = strArray2;
-            string[] strArray4 = new string[2];
-            strArray4[0] = ":i";
-            strArray4[1] = this.TermLabel.Text;
-            string[] strArray3 = strArray4;
-            string[] strArray6 = new string[2];
-            strArray6[0] = "if";
-            strArray6[1] = "If";
-            string[] strArray5 = strArray6;
-            string[] strArray8 = new string[2];
-            strArray8[0] = "endif";
-            strArray8[1] = "else";
-            string[] strArray7 = strArray8;
-            string[] strArray10 = new string[2];
-            strArray10[0] = "continue";
-            strArray10[1] = "return";
-            string[] strArray9 = strArray10;
-            string[] strArray12 = new string[6];
-            strArray12[0] = "not";
-            strArray12[1] = "NOT";
-            strArray12[2] = "or";
-            strArray12[3] = "OR";
-            strArray12[4] = "and";
-            strArray12[5] = "AND";
-            string[] strArray11 = strArray12;
-            string[] strArray14 = new string[6];
-            strArray14[0] = "call";
-            strArray14[1] = "while";
-            strArray14[2] = "loop_to";
-            strArray14[3] = "arguments";
-            strArray14[4] = "switch";
-            strArray14[5] = "case";
-            string[] strArray13 = strArray14;
+            string[] functionWords = { "function", "endfunction" };
+            string[] markers = { ":i", this.TermLabel.Text };
+            string[] ifWords = { "if", "If" };
+            string[] branchWords = { "endif", "else" };
+            string[] jumpWords = { "continue", "return" };
+            string[] logicWords = { "not", "NOT", "or", "OR", "and", "AND" };
+            string[] controlWords = { "call", "while", "loop_to", "arguments", "switch", "case" };
             foreach (string str2 in regex.Split(line))
             {
                 this.ScriptText.SelectionColor = Color.Black;
                 this.ScriptText.SelectionFont = new Font("Courier New", 10f, FontStyle.Regular);
-                foreach (string str in strArray)
+                foreach (string str in functionWords)
                 {
                     if (str == str2)
                     {
@@ -1474,7 +1417,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str3 in strArray3)
+                foreach (string str3 in markers)
                 {
                     if (str3 == str2)
                     {
@@ -1483,7 +1426,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str5 in strArray5)
+                foreach (string str5 in ifWords)
                 {
                     if (str5 == str2)
                     {
@@ -1493,7 +1436,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str6 in strArray7)
+                foreach (string str6 in branchWords)
                 {
                     if (str6 == str2)
                     {
@@ -1502,7 +1445,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str7 in strArray9)
+                foreach (string str7 in jumpWords)
                 {
                     if (str7 == str2)
                     {
@@ -1511,7 +1454,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str8 in strArray11)
+                foreach (string str8 in logicWords)
                 {
                     if (str8 == str2)
                     {
@@ -1521,7 +1464,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str9 in strArray13)
+                foreach (string str9 in controlWords)
                 {
                     if (str9 == str2)
                     {
@@ -1901,41 +1844,13 @@ namespace THAWModTool
             // the line exactly and num can step through it by length. Example: "call f(1)" splits
             // into "call", " ", "f", "(", "1", ")", "".
             Regex regex = new Regex("([ \\t{}();])");
-            string[] strArray2 = new string[2];
-            strArray2[0] = "function";
-            strArray2[1] = "endfunction";
-            string[] strArray = strArray2;
-            string[] strArray4 = new string[2];
-            strArray4[0] = "if";
-            strArray4[1] = "If";
-            string[] strArray3 = strArray4;
-            string[] strArray6 = new string[2];
-            strArray6[0] = "endif";
-            strArray6[1] = "else";
-            string[] strArray5 = strArray6;
-            string[] strArray8 = new string[2];
-            strArray8[0] = "continue";
-            strArray8[1] = "return";
-            string[] strArray7 = strArray8;
-            string[] strArray10 = new string[6];
-            strArray10[0] = "not";
-            strArray10[1] = "NOT";
-            strArray10[2] = "or";
-            strArray10[3] = "OR";
-            strArray10[4] = "and";
-            strArray10[5] = "AND";
-            string[] strArray9 = strArray10;
-            string[] strArray12 = new string[6];
-            strArray12[0] = "call";
-            strArray12[1] = "while";
-            strArray12[2] = "loop_to";
-            strArray12[3] = "arguments";
-            strArray12[4] = "switch";
-            strArray12[5] = "case";
-            string[] strArray11 = strArray12;
-            string[] strArray14 = new string[1];
-            strArray14[0] = ":i";
-            string[] strArray13 = strArray14;
+            string[] functionWords = { "function", "endfunction" };
+            string[] ifWords = { "if", "If" };
+            string[] branchWords = { "endif", "else" };
+            string[] jumpWords = { "continue", "return" };
+            string[] logicWords = { "not", "NOT", "or", "OR", "and", "AND" };
+            string[] controlWords = { "call", "while", "loop_to", "arguments", "switch", "case" };
+            string[] markers = { ":i" };
             string str = this.ScriptText.Text.Substring(start, end - start);
             // The selection is saved because the loop moves it over every token to format it. It
             // is put back after the loop.
@@ -1951,7 +1866,7 @@ namespace THAWModTool
                 // keep the style it took from the text before it.
                 this.ScriptText.SelectionColor = Color.Black;
                 this.ScriptText.SelectionFont = new Font("Courier New", 10f, FontStyle.Regular);
-                foreach (string str2 in strArray)
+                foreach (string str2 in functionWords)
                 {
                     if (str2 == str3)
                     {
@@ -1960,7 +1875,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str4 in strArray3)
+                foreach (string str4 in ifWords)
                 {
                     if (str4 == str3)
                     {
@@ -1977,7 +1892,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str8 in strArray5)
+                foreach (string str8 in branchWords)
                 {
                     if (str8 == str3)
                     {
@@ -1986,7 +1901,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str9 in strArray7)
+                foreach (string str9 in jumpWords)
                 {
                     if (str9 == str3)
                     {
@@ -1995,7 +1910,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str10 in strArray9)
+                foreach (string str10 in logicWords)
                 {
                     if (str10 == str3)
                     {
@@ -2011,7 +1926,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str11 in strArray11)
+                foreach (string str11 in controlWords)
                 {
                     if (str11 == str3)
                     {
@@ -2020,7 +1935,7 @@ namespace THAWModTool
                         break;
                     }
                 }
-                foreach (string str12 in strArray13)
+                foreach (string str12 in markers)
                 {
                     if (str12 == str3)
                     {
