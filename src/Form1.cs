@@ -389,7 +389,7 @@ namespace THAWModTool
             
             // Application.Exit only asks the message loop to end, so the rest of Form1_Load still
             // runs.
-            if (System.Text.RegularExpressions.Regex.IsMatch(Application.StartupPath, " "))
+            if (Regex.IsMatch(Application.StartupPath, " "))
             {
                 MessageBox.Show("Your path to this application is wrong! Addres to this application musn't have spaces! Example: C:\\THAWModTool\\", "Path Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Application.Exit();
@@ -427,7 +427,7 @@ namespace THAWModTool
                             string text = str2.Split("=".ToCharArray())[1].Trim();
                             // Spaces are rejected, as in ScriptName_KeyPress, and the name falls
                             // back to "unnamed_script".
-                            if (System.Text.RegularExpressions.Regex.IsMatch(text, " "))
+                            if (Regex.IsMatch(text, " "))
                             {
                                 this.ScriptNameBox.Text = "unnamed_script";
                             }
@@ -1511,11 +1511,8 @@ namespace THAWModTool
         /// </summary>
         private void Parse()
         {
-            Regex regex = new Regex("\n");
-            string[] strArray = regex.Split(this.TestBox.Text);
-            for (int i = 0; i < strArray.Length; i++)
+            foreach (string line in new Regex("\n").Split(this.TestBox.Text))
             {
-                string line = strArray[i];
                 ParseLine(line);
             }
         }
@@ -1856,9 +1853,8 @@ namespace THAWModTool
             // is put back after the loop.
             int selectionStart = this.ScriptText.SelectionStart;
             int selectionLength = this.ScriptText.SelectionLength;
-            string[] strArray15 = regex.Split(str);
             int num = start;
-            foreach (string str3 in strArray15)
+            foreach (string str3 in regex.Split(str))
             {
                 this.ScriptText.SelectionStart = num;
                 this.ScriptText.SelectionLength = str3.Length;
