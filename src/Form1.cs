@@ -489,7 +489,7 @@ namespace THAWModTool
             }
             // EM_SETOPTIONS with operation ECOOP_XOR and flag ECO_AUTOWORDSELECTION flips the
             // editor's current automatic whole-word selection setting.
-            SendMessage(ScriptText.Handle, EM_SETOPTIONS, new IntPtr((int)ECOoperations.ECOOP_XOR), new IntPtr((int)ECOControlOptions.ECO_AUTOWORDSELECTION));
+            SendMessage(this.ScriptText.Handle, EM_SETOPTIONS, new IntPtr((int)ECOoperations.ECOOP_XOR), new IntPtr((int)ECOControlOptions.ECO_AUTOWORDSELECTION));
         }
 
         /// <summary>
